@@ -12,6 +12,12 @@ namespace ControlPropertyDefaultValue
         PressedAndOver
     }
 
+    public enum GlyphType
+    {
+        Check,
+        Radio
+    }
+
     static class Program
     {
         /// <summary>
