@@ -1,5 +1,6 @@
 // Stand-in for the control library's UltraCheckEditor and UltraOptionSet: only the members that the
 // program calls, written from its callers.
+using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -72,7 +73,7 @@ namespace Infragistics.Win.UltraWinEditors
             SetMouseState(ClientRectangle.Contains(e.Location), _mousePressed);
         }
 
-        protected override void OnMouseLeave(System.EventArgs e)
+        protected override void OnMouseLeave(EventArgs e)
         {
             base.OnMouseLeave(e);
             SetMouseState(false, _mousePressed);
@@ -90,7 +91,7 @@ namespace Infragistics.Win.UltraWinEditors
             SetMouseState(_mouseOver, false);
         }
 
-        protected override void OnClick(System.EventArgs e)
+        protected override void OnClick(EventArgs e)
         {
             base.OnClick(e);
             _checkState = (_checkState == CheckState.Checked) ? CheckState.Unchecked : CheckState.Checked;
