@@ -363,7 +363,7 @@ namespace ControlPropertyDefaultValue
         /// <summary>
         /// Returns the appropriate BackColor for the specified GlyphAppearances object given a particular visual state.
         /// </summary>
-        /// <param name="glyphInfo">
+        /// <param name="glyphAppearances">
         /// The GlyphAppearances object to be examined.
         /// </param>
         /// <param name="visualState">
@@ -372,11 +372,11 @@ namespace ControlPropertyDefaultValue
         /// <returns>
         /// A Color.
         /// </returns>
-        static private Color GetBackColor(GlyphAppearances glyphInfo, VisualState visualState)
+        static private Color GetBackColor(GlyphAppearances glyphAppearances, VisualState visualState)
         {
             // An Empty colour means "inherit": the lookup moves to the fallback state instead of
             // using Empty directly.
-            GlyphAppearance appearance = glyphInfo.GetAppearance(visualState);
+            GlyphAppearance appearance = glyphAppearances.GetAppearance(visualState);
             Color returnVal = appearance.BackColor;
             if (returnVal.IsEmpty)
             {
@@ -385,8 +385,8 @@ namespace ControlPropertyDefaultValue
                 // examined (PressedAndOver, Pressed, Normal).
                 if (fallbackState != visualState)
                 {
-                    appearance = glyphInfo.GetAppearance(fallbackState);
-                    return GetBackColor(glyphInfo, fallbackState);
+                    appearance = glyphAppearances.GetAppearance(fallbackState);
+                    return GetBackColor(glyphAppearances, fallbackState);
                 }
             }
             else
@@ -401,7 +401,7 @@ namespace ControlPropertyDefaultValue
         /// <summary>
         /// Returns the appropriate ForeColor for the specified GlyphAppearances object given a particular visual state.
         /// </summary>
-        /// <param name="glyphInfo">
+        /// <param name="glyphAppearances">
         /// The GlyphAppearances object to be examined.
         /// </param>
         /// <param name="visualState">
@@ -410,17 +410,17 @@ namespace ControlPropertyDefaultValue
         /// <returns>
         /// A Color.
         /// </returns>
-        static private Color GetForeColor(GlyphAppearances glyphInfo, VisualState visualState)
+        static private Color GetForeColor(GlyphAppearances glyphAppearances, VisualState visualState)
         {
-            GlyphAppearance appearance = glyphInfo.GetAppearance(visualState);
+            GlyphAppearance appearance = glyphAppearances.GetAppearance(visualState);
             Color returnVal = appearance.ForeColor;
             if (returnVal.IsEmpty)
             {
                 VisualState fallbackState = GetFallbackState(visualState);
                 if (fallbackState != visualState)
                 {
-                    appearance = glyphInfo.GetAppearance(fallbackState);
-                    return GetForeColor(glyphInfo, fallbackState);
+                    appearance = glyphAppearances.GetAppearance(fallbackState);
+                    return GetForeColor(glyphAppearances, fallbackState);
                 }
             }
             else
@@ -433,7 +433,7 @@ namespace ControlPropertyDefaultValue
         /// <summary>
         /// Returns the appropriate BorderColor for the specified GlyphAppearances object given a particular visual state.
         /// </summary>
-        /// <param name="glyphInfo">
+        /// <param name="glyphAppearances">
         /// The GlyphAppearances object to be examined.
         /// </param>
         /// <param name="visualState">
