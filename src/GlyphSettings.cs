@@ -217,7 +217,6 @@ namespace ControlPropertyDefaultValue
             if (imageArray[index] == null)
             {
                 GlyphAppearances appearances = GetAppearances(checkState);
-                GlyphAppearance appearance = appearances.GetAppearance(visualState);
 
                 Color baseColor = BaseColor;
                 // Each getter walks the fallback chain (PressedAndOver to Pressed to Normal). It
@@ -385,7 +384,6 @@ namespace ControlPropertyDefaultValue
                 // examined (PressedAndOver, Pressed, Normal).
                 if (fallbackState != visualState)
                 {
-                    appearance = glyphAppearances.GetAppearance(fallbackState);
                     return GetBackColor(glyphAppearances, fallbackState);
                 }
             }
@@ -419,7 +417,6 @@ namespace ControlPropertyDefaultValue
                 VisualState fallbackState = GetFallbackState(visualState);
                 if (fallbackState != visualState)
                 {
-                    appearance = glyphAppearances.GetAppearance(fallbackState);
                     return GetForeColor(glyphAppearances, fallbackState);
                 }
             }
@@ -451,7 +448,6 @@ namespace ControlPropertyDefaultValue
                 VisualState fallbackState = GetFallbackState(visualState);
                 if (fallbackState != visualState)
                 {
-                    appearance = glyphAppearances.GetAppearance(fallbackState);
                     return GetBorderColor(glyphAppearances, fallbackState);
                 }
             }
